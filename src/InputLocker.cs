@@ -1,0 +1,44 @@
+using System;
+using System.Collections.Generic;
+using UnityEngine;
+using UnityEngine.UI;
+
+/// <summary>
+/// Blocks UI input by turning every GraphicRaycaster off or on.
+/// </summary>
+public static class InputLocker
+{
+	private static List<GraphicRaycaster> _rayCasters;
+	private static List<GraphicRaycaster> rayCasters
+	{
+		get
+		{
+			// The raycasters are found once, on first use. Raycasters added later, or in scenes
+			// loaded later, are not affected.
+			if (_rayCasters == null)
+			{
+				_rayCasters = new List<GraphicRaycaster>(UnityEngine.Object.FindObjectsOfType<GraphicRaycaster>());
+			}
+
+			return _rayCasters;
+		}
+	}
+
+	public static void Lock()
+	{
+		rayCasters.ForEach(o =>
+		{
+			o.enabled = false;
+		}
+		);
+	}
+
+	public static void Unlock()
+	{
+		rayCasters.ForEach(o =>
+		{
+			o.enabled = true;
+		}
+		);
+	}
+}
