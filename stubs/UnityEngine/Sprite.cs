@@ -1,0 +1,7 @@
+// Stand-in for UnityEngine.Sprite: an image asset; there is no art here.
+namespace UnityEngine
+{
+	public class Sprite : Object
+	{
+	}
+}
