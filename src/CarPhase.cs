@@ -1,0 +1,6 @@
+public enum CarPhase
+{
+	Run,
+	Jump,
+	Fall,
+}

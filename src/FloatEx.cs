@@ -1,0 +1,7 @@
+public static class FloatEx
+{
+	public static float Min(float a, float b)
+	{
+		return a < b ? a : b;
+	}
+}

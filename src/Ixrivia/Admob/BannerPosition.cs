@@ -1,0 +1,13 @@
+namespace Ixrivia.Admob
+{
+    public enum BannerPosition
+    {
+        TopCenter,
+        TopLeft,
+        TopRight,
+        Centered,
+        BottomLeft,
+        BottomCenter,
+        BottomRight,
+    }
+}

@@ -1,0 +1,11 @@
+namespace Ixrivia.Admob
+{
+    public enum BannerType
+    {
+        phone320x50,
+        tablet300x250,
+        tablet468x60,
+        tablet728x90,
+        smartBanner,
+    }
+}

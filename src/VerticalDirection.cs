@@ -1,0 +1,5 @@
+public enum VerticalDirection
+{
+	Down = -1,
+	Up = 1,
+}
