@@ -11,8 +11,8 @@ public class PlayerChaserComponent : MonoBehaviour
 	{
 		// Distance from the car to the diagonal through the origin is measured with a cross
 		// product, and the chaser is placed that far along the perpendicular.
-		rootVector.x = Mathf.Cos(-Mathf.PI / 4);
-		rootVector.y = Mathf.Sin(-Mathf.PI / 4);
+		rootVector.x = Mathf.Cos(Mathf.PI / 4);
+		rootVector.y = Mathf.Sin(Mathf.PI / 4);
 
 		frontVector.x = Mathf.Cos(Mathf.PI * 3 / 4);
 		frontVector.y = Mathf.Sin(Mathf.PI * 3 / 4);
