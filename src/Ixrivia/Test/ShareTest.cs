@@ -14,8 +14,7 @@ namespace Ixrivia.Test
 
         public void OpenShareMenu()
         {
-            // No arguments are passed, so any {n} placeholder in the chosen template throws.
-            controller.Share(new object[0]);
+            controller.Share(Score.GetBestScore());
         }
     }
 }
