@@ -10,6 +10,7 @@ public class ShareTests : GameTest
 	public void UnknownLanguageFallsBackToEnglishThenFirstAndEmptyThrows()
 	{
 		var model = new ShareModel();
+		model.GetSetting().GetShareInfos().Reverse();
 		CultureInfo.CurrentUICulture = new CultureInfo("fr-FR");
 		Assert.Equal(SystemLanguage.English, model.GetInfo().GetLanguage());
 
