@@ -58,10 +58,6 @@ namespace UnityEngine
 			{
 				return json.GetString();
 			}
-			if (type == typeof(bool))
-			{
-				return json.GetBoolean();
-			}
 			if (type.IsPrimitive)
 			{
 				return Convert.ChangeType(json.GetDouble(), type);
