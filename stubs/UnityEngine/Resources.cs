@@ -3,6 +3,7 @@
 using System;
 using System.Collections;
 using System.IO;
+using System.Linq;
 using System.Text.Json;
 
 namespace UnityEngine
@@ -64,14 +65,8 @@ namespace UnityEngine
 			}
 			if (typeof(IList).IsAssignableFrom(type))
 			{
-				var itemType = type.IsArray ? type.GetElementType() : type.GetGenericArguments()[0];
-				var items = Array.CreateInstance(itemType, json.GetArrayLength());
-				var i = 0;
-				foreach (var item in json.EnumerateArray())
-				{
-					items.SetValue(Read(item, itemType), i++);
-				}
-				return type.IsArray ? items : Activator.CreateInstance(type, items);
+				var itemType = Host.ItemType(type);
+				return Host.NewList(type, json.EnumerateArray().Select(o => Read(o, itemType)));
 			}
 
 			var value = Activator.CreateInstance(type, true);
