@@ -11,19 +11,34 @@ public abstract class Base3DComponent : MonoBehaviour
 	public float localX
 	{
 		get { return transform.localPosition.x; }
-		set { transform.localPosition.x = value; }
+		set
+		{
+			var pos = transform.localPosition;
+			pos.x = value;
+			transform.localPosition = pos;
+		}
 	}
 
 	public float localY
 	{
 		get { return transform.localPosition.y; }
-		set { transform.localPosition.y = value; }
+		set
+		{
+			var pos = transform.localPosition;
+			pos.y = value;
+			transform.localPosition = pos;
+		}
 	}
 
 	public float localZ
 	{
 		get { return transform.localPosition.z; }
-		set { transform.localPosition.z = value; }
+		set
+		{
+			var pos = transform.localPosition;
+			pos.z = value;
+			transform.localPosition = pos;
+		}
 	}
 
 	void Awake()

@@ -6,9 +6,9 @@ namespace UnityEngine
 {
 	public class Transform : Component
 	{
-		public Vector3 localPosition;
-		public Vector3 localScale = Vector3.one;
-		public Vector3 localEulerAngles;
+		public Vector3 localPosition { get; set; }
+		public Vector3 localScale { get; set; } = Vector3.one;
+		public Vector3 localEulerAngles { get; set; }
 
 		private Transform parentTransform;
 		internal readonly List<Transform> children = new List<Transform>();

@@ -3,6 +3,6 @@ namespace UnityEngine.UI
 {
 	public class Graphic : MonoBehaviour
 	{
-		public Color color = new Color(1, 1, 1);
+		public Color color { get; set; } = new Color(1, 1, 1);
 	}
 }
