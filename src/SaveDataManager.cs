@@ -21,29 +21,34 @@ public static class SaveDataManager
 		var data = Convert.FromBase64String(saved);
 		using (var aes = CreateAes(key))
 		{
-			var xml = aes.DecryptCbc(data.AsSpan(aes.IV.Length), data.AsSpan(0, aes.IV.Length).ToArray());
-			return (T)new XmlSerializer(typeof(T)).Deserialize(new MemoryStream(xml));
+			var iv = new byte[aes.IV.Length];
+			Array.Copy(data, iv, iv.Length);
+			var encrypted = new MemoryStream(data, iv.Length, data.Length - iv.Length);
+			using (var xml = new CryptoStream(encrypted, aes.CreateDecryptor(aes.Key, iv), CryptoStreamMode.Read))
+			{
+				return (T)new XmlSerializer(typeof(T)).Deserialize(xml);
+			}
 		}
 	}
 
 	public static void Save<T>(T data, string key)
 	{
-		var xml = new MemoryStream();
-		new XmlSerializer(typeof(T)).Serialize(xml, data);
+		var saved = new MemoryStream();
 		using (var aes = CreateAes(key))
 		{
-			var encrypted = aes.EncryptCbc(xml.ToArray(), aes.IV);
-			var saved = new byte[aes.IV.Length + encrypted.Length];
-			aes.IV.CopyTo(saved, 0);
-			encrypted.CopyTo(saved, aes.IV.Length);
-			PlayerPrefs.SetString(typeof(T).Name, Convert.ToBase64String(saved));
+			saved.Write(aes.IV, 0, aes.IV.Length);
+			using (var xml = new CryptoStream(saved, aes.CreateEncryptor(), CryptoStreamMode.Write))
+			{
+				new XmlSerializer(typeof(T)).Serialize(xml, data);
+			}
 		}
+		PlayerPrefs.SetString(typeof(T).Name, Convert.ToBase64String(saved.ToArray()));
 	}
 
 	private static Aes CreateAes(string key)
 	{
 		var aes = Aes.Create();
-		aes.Key = SHA256.HashData(Encoding.UTF8.GetBytes(key));
+		aes.Key = SHA256.Create().ComputeHash(Encoding.UTF8.GetBytes(key));
 		return aes;
 	}
 }
