@@ -13,9 +13,10 @@ public static class InputLocker
 	{
 		get
 		{
-			// The raycasters are found once, on first use. Raycasters added later, or in scenes
-			// loaded later, are not affected.
-			if (_rayCasters == null)
+			// The raycasters are found on first use, and found again once one of them is destroyed,
+			// as when another scene is loaded. Raycasters added later to the same scene are not
+			// affected.
+			if (_rayCasters == null || _rayCasters.Exists(o => o == null))
 			{
 				_rayCasters = new List<GraphicRaycaster>(UnityEngine.Object.FindObjectsOfType<GraphicRaycaster>());
 			}

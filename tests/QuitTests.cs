@@ -18,4 +18,19 @@ public class QuitTests : GameTest
 		Host.RunFrames(5);
 		Assert.True(Host.quitCalled);
 	}
+
+	[Fact]
+	public void BackAfterAnotherSceneIsLoadedLocksTheNewScenesInput()
+	{
+		StartHome();
+		Host.PressKey(KeyCode.Escape);
+		Host.RunFrames(5);
+
+		Host.Clear();
+		StartHome();
+		Host.PressKey(KeyCode.Escape);
+		Host.RunFrame();
+		Assert.False(Object.FindObjectOfType<GraphicRaycaster>().enabled);
+		Assert.False(Host.Tap("StartButton"));
+	}
 }
