@@ -196,9 +196,9 @@ public abstract class ViewPanelBase : MonoBehaviour
 	{
 		var alpha = 1f;
 
-		// Runs frameCount frames and stops at 1/frameCount, never reaching zero. Each graphic's
-		// RGB is also forced to white.
-		for (int i = 0; i < frameCount; i++)
+		// Runs frameCount + 1 frames, ending at alpha 0. Each graphic's RGB is also forced to
+		// white.
+		for (int i = 0; i <= frameCount; i++)
 		{
 			alpha = 1 - (float)i / frameCount;
 
