@@ -10,6 +10,11 @@ public class ErrorViewer : MonoBehaviour
 		Application.RegisterLogCallback(onRaiseLog);
 	}
 
+	void OnDestroy()
+	{
+		Application.RegisterLogCallback(null);
+	}
+
 	void onRaiseLog(string condition, string stackTrace, LogType type)
 	{
 		switch (type)
