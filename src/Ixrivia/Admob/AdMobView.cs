@@ -70,7 +70,9 @@ namespace Ixrivia.Admob
             AdMobBanner bannerType = this.getBannerType(setting.GetBannerType());
             AdMobLocation bannerPosition = this.getBannerPosition(setting.GetBannerPosition());
             // Subscribed before createBanner so that a load reported during or right after the
-            // call still marks the view ready.
+            // call still marks the view ready; removed first so that a second Create while not
+            // ready does not add it twice.
+            Prime31.AdMob.receivedAdEvent -= new Action(this.onReadyBanner);
             Prime31.AdMob.receivedAdEvent += new Action(this.onReadyBanner);
             Prime31.AdMob.createBanner(iOSUnitID, androidUnitID, bannerType, bannerPosition);
         }
@@ -96,6 +98,7 @@ namespace Ixrivia.Admob
 
         private void destroy()
         {
+            Prime31.AdMob.receivedAdEvent -= new Action(this.onReadyBanner);
             Prime31.AdMob.destroyBanner();
             this.notReady();
         }
