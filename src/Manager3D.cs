@@ -5,7 +5,7 @@ public class Manager3D : MonoBehaviour
 	public CarComponent car;
 	public GroundManagerComponent groundManager;
 
-	int gtoundDestroyInterval;
+	int groundDestroyInterval;
 	float startTime;
 
 	static FindableComponentInstance<Manager3D> myInstance = new FindableComponentInstance<Manager3D>();
@@ -18,11 +18,11 @@ public class Manager3D : MonoBehaviour
 			groundManager.CreateGround(true);
 			// The first six tiles scored do not drop a tile, so the track behind the car stays
 			// visible at the start.
-			if (gtoundDestroyInterval > 5)
+			if (groundDestroyInterval > 5)
 			{
 				groundManager.DestroyGround();
 			}
-			gtoundDestroyInterval++;
+			groundDestroyInterval++;
 		};
 	}
 
@@ -36,7 +36,7 @@ public class Manager3D : MonoBehaviour
 		HorizontalDirection direction = Rnd.ChooseEnum<HorizontalDirection>();
 		car.ResetAll(direction);
 		groundManager.ResetAll(direction);
-		gtoundDestroyInterval = 0;
+		groundDestroyInterval = 0;
 		startTime = Time.time;
 	}
 
