@@ -213,8 +213,7 @@ public class CarComponent : Base3DComponent
 
 	public bool IsFailed()
 	{
-		var result = localY < GameSetting.GetFailedPosition();
-		return result;
+		return localY < GameSetting.GetFailedPosition();
 	}
 
 	void SetModelAngle(float angle)

@@ -65,7 +65,6 @@ public class Manager3D : MonoBehaviour
 
 	public static bool IsFailed()
 	{
-		var myInstance = Manager3D.myInstance.GetInstance();
-		return myInstance.car.IsFailed();
+		return myInstance.GetInstance().car.IsFailed();
 	}
 }
