@@ -46,23 +46,23 @@ public static class Score
 				}
 				return -1;
 			});
-		var i2 = getIn();
+		var rankIndex = getIn();
 
-		if (i2 == -1)
+		if (rankIndex == -1)
 		{
 			return -1;
 		}
 		// Shifts lower entries down one place; the last entry drops out.
-		for (int i3 = rankCount - 1; i2 < i3; --i3)
+		for (int i = rankCount - 1; rankIndex < i; --i)
 		{
-			scores[i3] = scores[i3 - 1];
+			scores[i] = scores[i - 1];
 		}
-		scores[i2] = currentScore;
+		scores[rankIndex] = currentScore;
 
 		for (int i = 0; i < rankCount; ++i)
 		{
 			PlayerPrefs.SetInt(bestScorePrefsName + i, scores[i]);
 		}
-		return i2;
+		return rankIndex;
 	}
 }
