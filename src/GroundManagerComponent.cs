@@ -59,18 +59,18 @@ public class GroundManagerComponent : MonoBehaviour
 			return null;
 		}
 
-		float MinMagni = float.MaxValue;
-		GroundComponent FeetGround = feetGrounds[0];
+		float minMagni = float.MaxValue;
+		GroundComponent nearestGround = feetGrounds[0];
 		foreach (var feetGround in feetGrounds)
 		{
 			var magni = (feetGround.GetLocalPosition() - car.GetLocalPosition()).magnitude;
-			if (MinMagni > magni)
+			if (minMagni > magni)
 			{
-				MinMagni = magni;
-				FeetGround = feetGround;
+				minMagni = magni;
+				nearestGround = feetGround;
 			}
 		}
-		return FeetGround;
+		return nearestGround;
 	}
 
 	/// <summary>
@@ -83,18 +83,18 @@ public class GroundManagerComponent : MonoBehaviour
 			return null;
 		}
 
-		float MinMagni = float.MaxValue;
-		GroundComponent FeetGround = feetGrounds[0];
+		float minMagni = float.MaxValue;
+		GroundComponent nearestGround = feetGrounds[0];
 		foreach (GroundComponent feetGround in feetGrounds)
 		{
 			float magni = (feetGround.GetLocalPosition() - (car.GetLocalPosition() + car.GetDirectionVector())).magnitude;
-			if (MinMagni > magni)
+			if (minMagni > magni)
 			{
-				MinMagni = magni;
-				FeetGround = feetGround;
+				minMagni = magni;
+				nearestGround = feetGround;
 			}
 		}
-		return FeetGround;
+		return nearestGround;
 	}
 
 	/// <summary>
