@@ -20,8 +20,8 @@ public class ResultPanel : ExtendedViewPabelBase
 		var parentTransform = rankOriginalObject.transform.parent;
 
 		ranks.Add(rankOriginalObject);
-		// Nine copies plus the original give the ten rows the score table keeps.
-		for (int i = 0; i < 9; ++i)
+		// The copies plus the original give one row for each rank the score table keeps.
+		for (int i = 0; i < Score.rankCount - 1; ++i)
 		{
 			var rank = Instantiate(rankOriginalObject) as RankComponent;
 			rank.transform.SetParent(parentTransform);
@@ -37,7 +37,7 @@ public class ResultPanel : ExtendedViewPabelBase
 		var currentRank = Score.UpdateScore();
 		currentScoreLabel.SetText("SCORE {0}", Score.currentScore);
 
-		for (int i = 0; i < 10; ++i)
+		for (int i = 0; i < Score.rankCount; ++i)
 		{
 			ranks[i].SetScore(i + 1, Score.GetScores()[i], i == currentRank);
 		}
